@@ -10,7 +10,7 @@ namespace GCConnect
     public class GCConnect
     {
         private const int READ_BUFFER_SIZE = 255;
-        private const int PORT_NUM = 4998;
+        public const int PORT_NUM = 4998;
         private const int UI_CONNECTED = 1;
         private const int UI_DISCONNECTED = 0;
 
