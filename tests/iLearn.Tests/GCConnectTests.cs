@@ -12,9 +12,11 @@ namespace iLearn.Tests
         public void ConnectTcp_IsFalseWhereNothingListens()
         {
             var device = new DeviceListener(0);
-            Assert.True(gcConnect.ConnectTcp(device.Address, device.Port, 0));
+            // The port is taken while the listener is bound; once stopped it reports port 0.
+            int iPort = device.Port;
+            Assert.True(gcConnect.ConnectTcp(device.Address, iPort, 0));
             device.Dispose();
-            Assert.False(gcConnect.ConnectTcp(device.Address, device.Port, 1));
+            Assert.False(gcConnect.ConnectTcp(device.Address, iPort, 1));
         }
 
         [Fact]
