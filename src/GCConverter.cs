@@ -101,7 +101,13 @@ public class GCConverter
                 break;
             }
             if (charBuffer[count] > 47 && charBuffer[count] < 58)
+            {
+                // Digits straight after a letter start the next literal pair, which the next
+                // packet reads, as CompressGCFormat writes it with no comma.
+                if (charBuffer[count - 1] > 64 && charBuffer[count - 1] < 69)
+                    break;
                 strA += charBuffer[count];
+            }
             else if (charBuffer[count] > 64 && charBuffer[count] < 69)
             {
                 // A letter closes the packet, so the packet is emitted once before the letter's
@@ -162,7 +168,13 @@ public class GCConverter
                 break;
             }
             if (charBuffer[count] > 47 && charBuffer[count] < 58)
+            {
+                // Digits straight after a letter start the next literal pair, which the next
+                // packet reads, as CompressGCFormat writes it with no comma.
+                if (charBuffer[count - 1] > 64 && charBuffer[count - 1] < 69)
+                    break;
                 strB += charBuffer[count];
+            }
             else if (charBuffer[count] > 64 && charBuffer[count] < 69)
             {
                 if (!noPacket)
@@ -234,7 +246,13 @@ public class GCConverter
                 break;
             }
             if (charBuffer[count] > 47 && charBuffer[count] < 58)
+            {
+                // Digits straight after a letter start the next literal pair, which the next
+                // packet reads, as CompressGCFormat writes it with no comma.
+                if (charBuffer[count - 1] > 64 && charBuffer[count - 1] < 69)
+                    break;
                 strC += charBuffer[count];
+            }
             else if (charBuffer[count] > 64 && charBuffer[count] < 69)
             {
                 if (!noPacket)
@@ -300,7 +318,13 @@ public class GCConverter
                 break;
             }
             if (charBuffer[count] > 47 && charBuffer[count] < 58)
+            {
+                // Digits straight after a letter start the next literal pair, which the next
+                // packet reads, as CompressGCFormat writes it with no comma.
+                if (charBuffer[count - 1] > 64 && charBuffer[count - 1] < 69)
+                    break;
                 strD += charBuffer[count];
+            }
             else if (charBuffer[count] > 64 && charBuffer[count] < 69)
             {
                 if (!noPacket)
@@ -349,7 +373,13 @@ public class GCConverter
             {
                 //If it's a number, just append it to what we're outputting
                 if ((charBuffer[count] > 47 && charBuffer[count] < 58) || charBuffer[count] == ',')
+                {
+                    // A literal pair straight after a letter has no comma to part it from the
+                    // expanded packet.
+                    if (count > i && charBuffer[count] != ',' && charBuffer[count - 1] > 64 && charBuffer[count - 1] < 69)
+                        strRepeatingData += ",";
                     strRepeatingData += charBuffer[count];
+                }
 
                 //If it's one of the four packet characters, grab the appropriate packet and append it
                 else if (charBuffer[count] > 64 && charBuffer[count] < 69)

@@ -36,13 +36,17 @@ namespace GCConnect
             this.strLastCommandSent1 = "";
         }
 
-        // Reset the string to empty
+        // Reset the string to empty. The lock is shared with the appends in DoRead and DoRead1, so
+        // text arriving meanwhile cannot bring back what was cleared.
         public void ClearOutputBuffer(int ix)
         {
-            if (ix == 0)
-                this.strOutputBuffer = "";
-            else
-                this.strOutputBuffer1 = "";
+            lock (this)
+            {
+                if (ix == 0)
+                    this.strOutputBuffer = "";
+                else
+                    this.strOutputBuffer1 = "";
+            }
         }
 
         /// <summary>
@@ -95,7 +99,7 @@ namespace GCConnect
                     this.tcpConn = new TcpClient(strIPAddr, cPort);
                     this.MyStream = this.tcpConn.GetStream();
                     // Starts the receive loop. DoRead keeps appending incoming text to this
-                    // channel's reply string until an exception ends the loop.
+                    // channel's reply string until the server closes or an exception ends the loop.
                     this.MyStream.BeginRead(this.readBuffer, 0, this.readBuffer.Length, new AsyncCallback(this.DoRead), null);
                     return true;
                 }
@@ -124,15 +128,17 @@ namespace GCConnect
                 var BytesRead = this.MyStream.EndRead(ar);
                 if (BytesRead < 1)
                 {
-                    // if no bytes were read server close.
-                    this.MyStream.BeginRead(this.readBuffer, 0, this.readBuffer.Length, new AsyncCallback(this.DoRead), null);
+                    // No bytes read means the server closed the connection, so no further read is
+                    // started; each would end at once with no bytes again.
+                    return;
                 }
                 else
                 {
                     // ASCII decoding turns each received byte into one character. A reply split
                     // across reads is rejoined by the appending below.
                     string tempStr = System.Text.Encoding.ASCII.GetString(readBuffer, 0, BytesRead);
-                    this.strOutputBuffer += tempStr;
+                    lock (this)
+                        this.strOutputBuffer += tempStr;
 
                     // Start a new asynchronous read into readBuffer.
                     this.MyStream.BeginRead(this.readBuffer, 0, this.readBuffer.Length, new AsyncCallback(this.DoRead), null);
@@ -150,13 +156,15 @@ namespace GCConnect
                 var BytesRead = this.MyStream1.EndRead(ar);
                 if (BytesRead < 1)
                 {
-                    // if no bytes were read server close.
-                    this.MyStream1.BeginRead(this.readBuffer1, 0, this.readBuffer1.Length, new AsyncCallback(this.DoRead1), null);
+                    // No bytes read means the server closed the connection, so no further read is
+                    // started; each would end at once with no bytes again.
+                    return;
                 }
                 else
                 {
                     string tempStr = System.Text.Encoding.ASCII.GetString(readBuffer1, 0, BytesRead);
-                    this.strOutputBuffer1 += tempStr;
+                    lock (this)
+                        this.strOutputBuffer1 += tempStr;
 
                     // Start a new asynchronous read into readBuffer.
                     this.MyStream1.BeginRead(this.readBuffer1, 0, this.readBuffer1.Length, new AsyncCallback(this.DoRead1), null);

@@ -1,6 +1,13 @@
+using System;
+using System.Diagnostics;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
+
+// The CPU time that a closed connection costs is read off the whole process, so no other test runs
+// beside it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace iLearn.Tests
 {
@@ -38,6 +45,26 @@ namespace iLearn.Tests
                 }
                 gcConnect.SendStopIRL();
                 Assert.Equal("stop_IRL", DeviceListener.ReadCommand(stream));
+            }
+        }
+
+        [Fact]
+        public void ConnectTcp_ReadsNoMoreOnceTheDeviceCloses()
+        {
+            using (var device = new DeviceListener(0))
+            {
+                Assert.True(gcConnect.ConnectTcp(device.Address, device.Port, 0));
+                device.Accept().Close();
+                Assert.True(gcConnect.ConnectTcp(device.Address, device.Port, 1));
+                device.Accept().Close();
+                Thread.Sleep(200);
+
+                // A read restarted on a closed connection returns at once, again and again.
+                Process process = Process.GetCurrentProcess();
+                TimeSpan tsBefore = process.TotalProcessorTime;
+                Thread.Sleep(1000);
+                process.Refresh();
+                Assert.InRange((process.TotalProcessorTime - tsBefore).TotalMilliseconds, 0, 300);
             }
         }
 

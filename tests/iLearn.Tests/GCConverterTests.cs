@@ -33,6 +33,9 @@ namespace iLearn.Tests
         public void UncompressGCIR_ExpandsThePacketLetters()
         {
             Assert.Equal("sendir,1:1,1,38000,1,1,343,171,21,21,21,64,21,21\r", gcConverter.UncompressGCIR("1,38000,343,171,21,21,21,64B", "\r"));
+            // As CompressGCFormat writes them, a literal pair follows a letter with no comma.
+            Assert.Equal("sendir,1:1,1,38000,1,1,343,171,343,171,21,21,343,171,21,64,21,21,22,21,21,64,21,22,343,171,21,99",
+                gcConverter.UncompressGCIR("1,38000,343,171A21,21A21,64B22,21C21,22A21,99", ""));
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -10,6 +12,12 @@ namespace iLearn.Tests
         [Fact]
         public void LearnedCode_LandsInTheCodeBoxAndConvertsToCCF()
         {
+            // Without a sound card Mono's sound player never ends and keeps a thread busy, so ALSA's
+            // null device stands in for one.
+            string strAlsaConf = Path.Combine(Path.GetTempPath(), "iLearn.Tests.asound.conf");
+            File.WriteAllText(strAlsaConf, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", strAlsaConf);
+
             using (var device = new DeviceListener(GCConnect.GCConnect.PORT_NUM))
             using (var form = new MainForm())
             {
