@@ -20,8 +20,8 @@ namespace GCConnect
         public NetworkStream MyStream;
         public NetworkStream MyStream1;
 
-        private byte[] readBuffer = new byte[255];
-        private byte[] readBuffer1 = new byte[255];
+        private byte[] readBuffer = new byte[READ_BUFFER_SIZE];
+        private byte[] readBuffer1 = new byte[READ_BUFFER_SIZE];
 
         private string strOutputBuffer;
         private string strOutputBuffer1;
@@ -166,7 +166,7 @@ namespace GCConnect
                     lock (this)
                         this.strOutputBuffer1 += tempStr;
 
-                    // Start a new asynchronous read into readBuffer.
+                    // Start a new asynchronous read into readBuffer1.
                     this.MyStream1.BeginRead(this.readBuffer1, 0, this.readBuffer1.Length, new AsyncCallback(this.DoRead1), null);
                 }
             }
@@ -211,16 +211,16 @@ namespace GCConnect
             // earlier traffic.
             this.ClearOutputBuffer(0);
             this.SendData("get_IRL\r", 0);
-            string kk = "";
+            string strResponse = "";
 
             // The loop polls the accumulated reply text until it contains "IR". Any reply
             // mentioning "IR" ends the wait, and only "IR Learner Unavailable" then counts as
             // failure.
-            while (!kk.Contains("IR"))
+            while (!strResponse.Contains("IR"))
             {
-                kk = this.GetResponseData(0);
+                strResponse = this.GetResponseData(0);
             }
-            if (kk.Contains("IR Learner Unavailable"))
+            if (strResponse.Contains("IR Learner Unavailable"))
                 return false;
             return true;
         }
