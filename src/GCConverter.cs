@@ -15,9 +15,8 @@ public class GCConverter
     public string UncompressGCIR(string strInput, string gClipTerminator)
     {
         
-        string sBuffer = strInput;
         int byteCount;
-        char[] charBuffer = new char[4096];
+        char[] charBuffer;
         
         string strA = "";
         string strB = "";
@@ -29,8 +28,8 @@ public class GCConverter
         bool noPacket = false;
         string strRepeatingData = "";
         
-        byteCount = sBuffer.Length;
-        charBuffer = sBuffer.ToCharArray(0, byteCount);
+        byteCount = strInput.Length;
+        charBuffer = strInput.ToCharArray(0, byteCount);
         Console.WriteLine("byteCount = " + byteCount.ToString());
         count = 0;
         
@@ -418,7 +417,6 @@ public class GCConverter
         string[] tokenGroup;
         string strCCFData;
         string repeatingData = "";
-        int inputLength = strInput.Length;
 
         // Split stops at 1024 fields, and the last field then keeps its remaining commas, which
         // the rejoin below passes through unchanged.
@@ -472,7 +470,7 @@ public class GCConverter
         if (tokenGroup[5].Equals(""))
             return "Error: Error parsing data. Please try again.";  
 
-        frequency = int.Parse(tokenGroup[3].ToString());
+        frequency = int.Parse(tokenGroup[3]);
 
         if(frequency == 0)
             return "Error: Error parsing data. Please try again.";
@@ -521,7 +519,6 @@ public class GCConverter
         string repeatingData = "";
         string[] didData = {"", "", "", ""};
         string[] packetData = {"A", "B", "C", "D"};
-        int inputLength = strInput.Length;
         char[] charSet = new char[] {','};
         int nextChar = 0;
         int index;
