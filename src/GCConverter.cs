@@ -415,14 +415,14 @@ public class GCConverter
     public string GCIRtoGC(string strInput, string strRepeatCount, string strMod, string strConn, string strOffset, string gClipTerminator)
     {
         string[] tokenGroup;
-        string strCCFData;
-        string repeatingData = "";
+        string strGCData;
+        string strFrequency = "";
 
         // Split stops at 1024 fields, and the last field then keeps its remaining commas, which
         // the rejoin below passes through unchanged.
         tokenGroup = strInput.Split(new char[] {','}, 1024);
         // The input needs at least four fields, or this index throws.
-        repeatingData = tokenGroup[3];
+        strFrequency = tokenGroup[3];
 
         // The sequence id is reset to 1 on every call, so every generated command carries id 1.
         iSeqID = 1;
@@ -435,12 +435,12 @@ public class GCConverter
         if (strRepeatCount.Length < 1) strRepeatCount = "1";
 
         //Form the rest of the GC output.
-        strCCFData = "sendir," + strMod + ":" + strConn + "," + iSeqID.ToString() + "," + repeatingData + "," + strRepeatCount + "," + strOffset;
+        strGCData = "sendir," + strMod + ":" + strConn + "," + iSeqID.ToString() + "," + strFrequency + "," + strRepeatCount + "," + strOffset;
         for (int i = 6; i < tokenGroup.Length; i++)
-            strCCFData = strCCFData + "," + tokenGroup[i];
-        strCCFData = strCCFData + gClipTerminator;
+            strGCData = strGCData + "," + tokenGroup[i];
+        strGCData = strGCData + gClipTerminator;
 
-        return strCCFData;
+        return strGCData;
     }
 
     /// <summary>
@@ -514,19 +514,19 @@ public class GCConverter
     public string CompressGCFormat(string strInput, string strRepeatCount, string strMod, string strConn, string gClipTerminator)
     {
         string[] tokenGroup;
-        string strCCFData;
+        string strGCData;
         string testString;
-        string repeatingData = "";
-        string[] didData = {"", "", "", ""};
-        string[] packetData = {"A", "B", "C", "D"};
+        string strFrequency = "";
+        string[] packetPairs = {"", "", "", ""};
+        string[] packetLetters = {"A", "B", "C", "D"};
         char[] charSet = new char[] {','};
-        int nextChar = 0;
+        int nextToken = 0;
         int index;
-        int dataSet;
+        int matchedPacket;
         int leadingComma = 0;
 
         tokenGroup = strInput.Split(charSet, 1024);
-        repeatingData = tokenGroup[3];
+        strFrequency = tokenGroup[3];
 
         iSeqID = 1;
         
@@ -536,35 +536,35 @@ public class GCConverter
         if (strRepeatCount.Length < 1) strRepeatCount = "1";
 
         //Form the rest of the GC output.
-        strCCFData = "sendir," + strMod + ":" + strConn + "," + iSeqID.ToString() + "," + repeatingData + "," + strRepeatCount + ",1";
+        strGCData = "sendir," + strMod + ":" + strConn + "," + iSeqID.ToString() + "," + strFrequency + "," + strRepeatCount + ",1";
         
         // At least one pair and an even field count are needed: six header fields plus whole
         // pairs. Otherwise a single 0000,0000 pair is written.
         if(tokenGroup.Length >= 8 && (tokenGroup.Length % 2) == 0)
         {
-            for (nextChar = 6; nextChar < tokenGroup.Length; nextChar = nextChar + 2)
+            for (nextToken = 6; nextToken < tokenGroup.Length; nextToken = nextToken + 2)
             {
-                testString = tokenGroup[nextChar] + "," + tokenGroup[nextChar + 1];
+                testString = tokenGroup[nextToken] + "," + tokenGroup[nextToken + 1];
 
-                dataSet = -1;
+                matchedPacket = -1;
                 for (index = 0; index < 4; index++)
                 {
-                    if (String.Equals(testString, didData[index]))
+                    if (String.Equals(testString, packetPairs[index]))
                     {
-                        dataSet = index;
+                        matchedPacket = index;
                         break;                
                     }
                 }   
 
                 // A new pair takes the first empty slot. After four distinct pairs, further new
                 // pairs stay literal and are never named.
-                if(dataSet == -1)
+                if(matchedPacket == -1)
                 {
                     for (index = 0; index < 4; index++)
                     {
-                        if (didData[index].Length == 0)
+                        if (packetPairs[index].Length == 0)
                         {
-                            didData[index] = testString; 
+                            packetPairs[index] = testString; 
                             break;
                         }
                     }
@@ -573,9 +573,9 @@ public class GCConverter
                 
                 // The first occurrence of a pair is always written in full; only later repeats
                 // become letters.
-                if (dataSet != -1)
+                if (matchedPacket != -1)
                 {
-                    strCCFData = strCCFData + packetData[dataSet];
+                    strGCData = strGCData + packetLetters[matchedPacket];
                     leadingComma = 1;
                 }  
                 else
@@ -583,17 +583,17 @@ public class GCConverter
                     // A literal pair straight after a letter gets no leading comma, since the
                     // letter already separates them.
                     if(leadingComma == 0)
-                        strCCFData = strCCFData + ","; 
-                    strCCFData = strCCFData + testString;
+                        strGCData = strGCData + ","; 
+                    strGCData = strGCData + testString;
                     leadingComma = 0;
                 }
             }
         }
         else
-            strCCFData = strCCFData + ",0000,0000";
+            strGCData = strGCData + ",0000,0000";
 
-        strCCFData = strCCFData + gClipTerminator;
+        strGCData = strGCData + gClipTerminator;
         
-        return strCCFData;    
+        return strGCData;    
     } 
 }
